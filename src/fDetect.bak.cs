@@ -152,8 +152,8 @@ namespace MonkeyBuild
                 }
 
                 RegistryKey remoteKey;
-                // An empty machine name opens HKEY_LOCAL_MACHINE on this computer.
-                remoteKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                // HKEY_LOCAL_MACHINE on this computer.
+                remoteKey = Registry.LocalMachine;
 
                 RegistryKey UT3key;
                 UT3key = remoteKey.OpenSubKey(uSoftware);
@@ -171,7 +171,8 @@ namespace MonkeyBuild
                 if (UT3Exe == "") { UT3Exe = Funcs.FindUT3Executable(); }
                 #endregion
 
-                if (UT3Exe != "")
+                // FindUT3Executable gives null when it finds nothing.
+                if (!string.IsNullOrEmpty(UT3Exe))
                 {
 
                     UT3Detected = true;
@@ -212,7 +213,7 @@ namespace MonkeyBuild
             #region Unreal Registered Apps Detection
 
             RegistryKey remoteUEKey;
-            remoteUEKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+            remoteUEKey = Registry.LocalMachine;
 
             RegistryKey remoteKey2;
 

@@ -130,11 +130,13 @@ namespace MonkeyBuild
 
         fMonkey m;
         Size offset;
-        int progressLastLogUpdate;
+        int logShown;
 
         public fLog(fMonkey Monkey)
         {
             m = Monkey;
+            // The run appends to m.Log from here on; the last run's text is not shown again.
+            m.Log = "";
             InitializeComponent();
 
             pBar.Maximum = m.MaxProgress;
@@ -158,17 +160,14 @@ namespace MonkeyBuild
         }
 
         /// <summary>
-        /// A line is appended only when m.Progress has risen since the last append. Lines passed
-        /// while progress is unchanged are not shown.
+        /// Appends the part of the log not shown yet. The run only ever appends to its log, so
+        /// each line is shown once, in order.
         /// </summary>
-        public void AddLog(string line)
+        public void AddLog(string log)
         {
-            if (m.Progress > progressLastLogUpdate)
-            {
-                rLog.AppendText(line + "\n");
-                rLog.SelectionStart = rLog.Text.Length;
-                progressLastLogUpdate = m.Progress;
-            }
+            rLog.AppendText(log.Substring(logShown));
+            rLog.SelectionStart = rLog.Text.Length;
+            logShown = log.Length;
         }
 
         private void fLog_Resize(object sender, EventArgs e)
@@ -185,11 +184,7 @@ namespace MonkeyBuild
 
         private void LogTimer_Tick(object sender, EventArgs e)
         {
-            // Take the shared buffer and clear it, so each piece of text is handed to the form
-            // once.
-            string newLogItems = m.Log;
-            m.Log = "";
-            AddLog(newLogItems);
+            AddLog(m.Log);
 
             pBar.Maximum = m.MaxProgress;
             pBar.Value = m.Progress;
@@ -208,9 +203,6 @@ namespace MonkeyBuild
                 ControlBox = true;
                 lWait.Text = "The sequence has finished. You may now close this window.";
                 ShowIcon = false;
-
-                rLog.Text += m.Log + "\n";
-                rLog.SelectionStart = rLog.Text.Length;
             }
 
             // The timer stops on the first tick that sees bWorking false, so the finish block runs
