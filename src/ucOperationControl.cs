@@ -39,10 +39,9 @@ namespace MonkeyBuild
             chkEnabled.TabIndex = 0;
             chkEnabled.UseVisualStyleBackColor = true;
 
-            btnRemove.Font = new Font("Tahoma", 6.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            btnRemove.Location = new Point(262, 4);
+            btnRemove.Location = new Point(259, 4);
             btnRemove.Name = "btnRemove";
-            btnRemove.Size = new Size(17, 17);
+            btnRemove.Size = new Size(20, 20);
             btnRemove.TabIndex = 1;
             btnRemove.Text = "X";
             btnRemove.UseVisualStyleBackColor = true;
