@@ -38,7 +38,7 @@ namespace MonkeyBuild.Tests
         public static object Call(object o, string method, params object[] args)
         {
             MethodInfo m = o.GetType().GetMethod(method, Any);
-            if (m.GetParameters().Length == 2 && args.Length == 0) args = new object[] { null, EventArgs.Empty };
+            if (m.GetParameters().Length == 2 && args.Length == 0) args = new object[] { null, null };
             return m.Invoke(o, args);
         }
 
