@@ -30,13 +30,13 @@ namespace MonkeyBuild
 
             lSwitches.CheckOnClick = true;
             lSwitches.Items.AddRange(new object[] {
-            "-full            Recompile every script package",
-            "-debug           Compile with debug information",
-            "-final_release   Compile for a final release",
-            "-intermediate    Keep the intermediate files",
-            "-stripsource     Strip the source text from packages",
-            "-unattended      Answer no prompts",
-            "-silent          Write no log output"});
+            "-full - Recompile every script package",
+            "-debug - Compile with debug information",
+            "-final_release - Compile for a final release",
+            "-intermediate - Keep the intermediate files",
+            "-stripsource - Strip the source text from packages",
+            "-unattended - Answer no prompts",
+            "-silent - Write no log output"});
             lSwitches.Location = new Point(12, 28);
             lSwitches.Name = "lSwitches";
             lSwitches.Size = new Size(320, 116);

@@ -39,9 +39,9 @@ namespace MonkeyBuild
             chkEnabled.TabIndex = 0;
             chkEnabled.UseVisualStyleBackColor = true;
 
-            btnRemove.Location = new Point(259, 4);
+            btnRemove.Location = new Point(257, 3);
             btnRemove.Name = "btnRemove";
-            btnRemove.Size = new Size(20, 20);
+            btnRemove.Size = new Size(22, 22);
             btnRemove.TabIndex = 1;
             btnRemove.Text = "X";
             btnRemove.UseVisualStyleBackColor = true;

@@ -72,6 +72,8 @@ namespace MonkeyBuild
             tSwitches.Size = new Size(219, 21);
             tSwitches.TabIndex = 14;
 
+            AutoScaleDimensions = new SizeF(6f, 13f);
+            AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(label1);
             Controls.Add(label2);
             Controls.Add(cPlatform);

@@ -77,6 +77,8 @@ namespace MonkeyBuild
             bDest.UseVisualStyleBackColor = true;
             bDest.Click += new EventHandler(bDest_Click);
 
+            AutoScaleDimensions = new SizeF(6f, 13f);
+            AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(label1);
             Controls.Add(label2);
             Controls.Add(tCopy);

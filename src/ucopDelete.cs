@@ -53,6 +53,8 @@ namespace MonkeyBuild
             bDelete.UseVisualStyleBackColor = true;
             bDelete.Click += new EventHandler(bDelete_Click);
 
+            AutoScaleDimensions = new SizeF(6f, 13f);
+            AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(label1);
             Controls.Add(label2);
             Controls.Add(tDelete);

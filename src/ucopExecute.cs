@@ -76,6 +76,8 @@ namespace MonkeyBuild
             cExit.Text = "Wait for it to finish";
             cExit.UseVisualStyleBackColor = true;
 
+            AutoScaleDimensions = new SizeF(6f, 13f);
+            AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(label1);
             Controls.Add(label2);
             Controls.Add(tProg);

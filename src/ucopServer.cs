@@ -42,6 +42,8 @@ namespace MonkeyBuild
             tArgs.Size = new Size(219, 21);
             tArgs.TabIndex = 10;
 
+            AutoScaleDimensions = new SizeF(6f, 13f);
+            AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(label1);
             Controls.Add(label2);
             Controls.Add(tArgs);

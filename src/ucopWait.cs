@@ -45,6 +45,8 @@ namespace MonkeyBuild
             nSeconds.Size = new Size(100, 21);
             nSeconds.TabIndex = 10;
 
+            AutoScaleDimensions = new SizeF(6f, 13f);
+            AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(label1);
             Controls.Add(label2);
             Controls.Add(nSeconds);
