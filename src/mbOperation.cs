@@ -67,7 +67,7 @@ namespace MonkeyBuild
         /// <summary>
         /// Replaces the variables that Help -> Variable List names with the game's values.
         /// </summary>
-        public static string Expand(string value, GameInfo game)
+        static string Expand(string value, GameInfo game)
         {
             value = Funcs.Replace(value, "$GameName$", game.Name);
             value = Funcs.Replace(value, "$GameDir$", game.Folder);
@@ -78,7 +78,7 @@ namespace MonkeyBuild
         /// <summary>
         /// The files that a path names; its file name part may hold the wildcards * and ?.
         /// </summary>
-        public static string[] MatchFiles(string path)
+        static string[] MatchFiles(string path)
         {
             int cut = path.LastIndexOfAny(new char[] { '\\', '/' });
             string folder = cut < 0 ? "." : path.Substring(0, cut + 1);

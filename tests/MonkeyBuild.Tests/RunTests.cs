@@ -141,9 +141,17 @@ namespace MonkeyBuild.Tests
         [Fact]
         public void VariablesAreReplacedWithTheGamesValues()
         {
-            GameInfo game = new GameInfo("G", "/games/g", "/games/g/G.exe", null);
+            string log = Path.Combine(Temp, "log");
+            Directory.CreateDirectory(log);
+            File.WriteAllText(Path.Combine(Temp, "G.u"), "u");
+            File.WriteAllText(Path.Combine(Temp, "G.exe"), "exe");
+            GameInfo game = new GameInfo("G", Temp, Path.Combine(Temp, "G.exe"), log);
 
-            Assert.Equal("G /games/g/x /games/g/G.exe []", mbOperation.Expand("$GameName$ $GameDir$/x $GameExe$ [$MyGames$]", game));
+            Assert.Equal(1, new mbOperation("COPY", "$GameDir$/$GameName$.u", "$MyGames$", "").Execute(game));
+            Assert.Equal(1, new mbOperation("COPY", "$GameExe$", "$MyGames$/$GameName$.copy", "").Execute(game));
+
+            Assert.Equal("u", File.ReadAllText(Path.Combine(log, "G.u")));
+            Assert.Equal("exe", File.ReadAllText(Path.Combine(log, "G.copy")));
         }
 
         [Fact]
