@@ -269,6 +269,8 @@ namespace MonkeyBuild
                     {
                         remoteGameKeys[i] = remoteUEKey.OpenSubKey(@"SOFTWARE\Unreal Technology\Installed Apps\" + UEGameNames[i]);
                     }
+                    // On 64-bit the list may have come from the non-Wow6432Node key; the game's key is there too.
+                    if (remoteGameKeys[i] == null) { remoteGameKeys[i] = remoteKey2.OpenSubKey(UEGameNames[i]); }
 
                     if (remoteGameKeys[i].GetValue("Folder") != null) { GameFolders[i] = remoteGameKeys[i].GetValue("Folder").ToString(); }
 

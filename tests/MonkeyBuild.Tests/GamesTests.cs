@@ -11,13 +11,14 @@ namespace MonkeyBuild.Tests
 {
     public class GamesTests : AppTest
     {
-        const string Apps = @"SOFTWARE\Wow6432Node\Unreal Technology";
+        const string Apps = @"SOFTWARE\Wow6432Node\Unreal Technology", NativeApps = @"SOFTWARE\Unreal Technology";
         readonly string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
         bool desktopMade;
 
         public override void Dispose()
         {
             Registry.LocalMachine.DeleteSubKeyTree(Apps, false);
+            Registry.LocalMachine.DeleteSubKeyTree(NativeApps, false);
             File.Delete(Path.Combine(desktop, "Unreal Tournament 3.lnk"));
             if (desktopMade) Directory.Delete(desktop);
             base.Dispose();
@@ -65,10 +66,10 @@ namespace MonkeyBuild.Tests
         /// <summary>
         /// Registers a game as its installer does, with a Windows-style folder.
         /// </summary>
-        static string Register(string key, string folder)
+        static string Register(string key, string folder, string apps = Apps)
         {
             folder = folder.Replace('/', '\\');
-            Registry.LocalMachine.CreateSubKey(Apps + @"\Installed Apps\" + key).SetValue("Folder", folder);
+            Registry.LocalMachine.CreateSubKey(apps + @"\Installed Apps\" + key).SetValue("Folder", folder);
             return folder;
         }
 
@@ -115,6 +116,20 @@ namespace MonkeyBuild.Tests
             Assert.Equal(new[] { Temp + "/UT3", ut3, "" }, File.ReadAllLines(Funcs.AppPath() + "Unreal Tournament 3.game"));
             Assert.Equal(temp + @"\beta\System\beta.exe", File.ReadAllLines(Funcs.AppPath() + "beta.game")[1]);
             Assert.Equal(3, Ui.Get<ToolStripComboBox>(m, "tscGame").Items.Count);
+        }
+
+        [Fact]
+        public void DetectGamesFindsAGameRegisteredOnlyOutsideWow6432Node()
+        {
+            List<string> asked;
+            fMonkey m = Start(out asked);
+            Directory.CreateDirectory(Path.Combine(Temp, "gamma", "System"));
+            File.Copy(StandIn, Path.Combine(Temp, "gamma", "System", "gamma.exe"));
+            string folder = Register("gamma", Path.Combine(Temp, "gamma"), NativeApps);
+
+            Assert.Equal(new[] { "1 Game Detected", "gamma|" + folder }, Detect(m));
+            Assert.Equal(new[] { folder, folder + @"\System\gamma.exe" }, File.ReadAllLines(Funcs.AppPath() + "gamma.game"));
+            Assert.False(m.IsDisposed);
         }
 
         [Fact]
