@@ -158,7 +158,7 @@ namespace MonkeyBuild
                 RegistryKey UT3key;
                 UT3key = remoteKey.OpenSubKey(uSoftware);
 
-                if (UT3key != null)
+                if (UT3key != null && UT3key.GetValue("InstallLocation") != null)
                 {
                     // InstallLocation is joined without a separator, so it must end in a
                     // backslash. "C:\Games\UT3\" gives "C:\Games\UT3\Binaries\UT3.exe".

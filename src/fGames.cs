@@ -133,16 +133,17 @@ namespace MonkeyBuild
 			}
 
 			try {
-				System.IO.FileStream oFileStream = new System.IO.FileStream(Funcs.AppPath() + @"\" + game + ".game",
-					System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
-				System.IO.StreamWriter oFile = new System.IO.StreamWriter(oFileStream);
-				oFile.WriteLine(dir);
-				oFile.WriteLine(exe);
-				oFile.WriteLine(log);
-				oFile.Close();
-				oFileStream.Close();
+				using( System.IO.FileStream oFileStream = new System.IO.FileStream(Funcs.AppPath() + @"\" + game + ".game",
+					System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write) )
+				using( System.IO.StreamWriter oFile = new System.IO.StreamWriter(oFileStream) ) {
+					oFile.WriteLine(dir);
+					oFile.WriteLine(exe);
+					oFile.WriteLine(log);
+					oFile.Close();
+					oFileStream.Close();
+				}
 				return true;
-			} catch (System.IO.IOException err) {				
+			} catch (Exception err) when (err is System.IO.IOException || err is UnauthorizedAccessException) {				
 				err.ToString();
 				MessageBox.Show("Could not access game file " + Funcs.AppPath() + game + ".game", "Error",
 					MessageBoxButtons.OK, MessageBoxIcon.Error);

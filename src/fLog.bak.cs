@@ -243,21 +243,22 @@ namespace MonkeyBuild
         {
             try
             {
-                System.IO.FileStream f = new System.IO.FileStream(tmpPth, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                System.IO.StreamWriter r = new System.IO.StreamWriter(f);
+                using (System.IO.FileStream f = new System.IO.FileStream(tmpPth, System.IO.FileMode.Create, System.IO.FileAccess.Write))
+                using (System.IO.StreamWriter r = new System.IO.StreamWriter(f))
+                {
+                    // The log box joins lines with "\n". They become "\r\n" in the text file.
+                    r.WriteLine(Funcs.Replace(tmpLog, "\n", "\r\n"));
 
-                // The log box joins lines with "\n". They become "\r\n" in the text file.
-                r.WriteLine(Funcs.Replace(tmpLog, "\n", "\r\n"));
-
-                r.Close();
-                f.Close();
+                    r.Close();
+                    f.Close();
+                }
             }
-            catch (System.IO.IOException)
+            catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException)
             {
                 MessageBox.Show("Could not write to text file.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
-            // Cleared after every attempt, whether it succeeded or hit an IOException.
+            // Cleared after every attempt, whether it succeeded or failed.
             tmpLog = ""; tmpPth = "";
         }
         #endregion

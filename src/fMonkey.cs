@@ -63,7 +63,8 @@ namespace MonkeyBuild
         }
 
         /// <summary>
-        /// Returns true if the user cancels the save. Else returns false.
+        /// Returns true if the user cancels the save. Else returns false. After Yes the check runs
+        /// again, so a save that failed or was cancelled asks once more.
         /// </summary>
         private bool SaveChanges()
         {
@@ -93,7 +94,7 @@ namespace MonkeyBuild
                                                                     MessageBoxButtons.YesNoCancel,
                                                                     MessageBoxIcon.Question);
 
-                    if (res == DialogResult.Yes) Save();
+                    if (res == DialogResult.Yes) { Save(); return SaveChanges(); }
 
                     else if (res == DialogResult.Cancel) return true;
 
@@ -245,7 +246,7 @@ namespace MonkeyBuild
                     {
                         // On any icon failure pbNew shows its ErrorImage. The run button checks
                         // for exactly that image and refuses to start.
-                        pbNew.Image = IconHandler.IconHandler.IconFromFile(f, IconHandler.IconSize.Large, 0).ToBitmap();
+                        using (Icon icon = IconHandler.IconHandler.IconFromFile(f, IconHandler.IconSize.Large, 0)) pbNew.Image = icon.ToBitmap();
                     }
                     catch (Exception) { pbNew.Image = pbNew.ErrorImage; }
 
@@ -280,6 +281,7 @@ namespace MonkeyBuild
         /// </summary>
         public void LoadSequence(string path)
         {
+            StreamReader sr = null;
             try
             {
 
@@ -293,7 +295,7 @@ namespace MonkeyBuild
                     flow.Controls.Clear();
 
                     string read;
-                    StreamReader sr = File.OpenText(path);
+                    sr = File.OpenText(path);
                     string operation = null;
 
                     // The first line is consumed either way; it names the game only when it starts
@@ -460,6 +462,7 @@ namespace MonkeyBuild
             }
             catch (Exception)
             {
+                if (sr != null) sr.Close();
                 MessageBox.Show("Error loading " + path);
             }
 
@@ -580,14 +583,15 @@ namespace MonkeyBuild
                     // restored afterwards if the name still exists.
                     string sel = cLoadLocal.Text;
 
-                    FileStream SequenceFile = new FileStream(CurrentSequencePath, FileMode.Create, FileAccess.Write);
-                    StreamWriter sw = new StreamWriter(SequenceFile);
+                    using (FileStream SequenceFile = new FileStream(CurrentSequencePath, FileMode.Create, FileAccess.Write))
+                    using (StreamWriter sw = new StreamWriter(SequenceFile))
+                    {
+                        sw.WriteLine(GetCurrentOutput());
 
-                    sw.WriteLine(GetCurrentOutput());
+                        sw.Close();
 
-                    sw.Close();
-
-                    SequenceFile.Close();
+                        SequenceFile.Close();
+                    }
 
                     UpdateLocalList();
 
@@ -595,7 +599,7 @@ namespace MonkeyBuild
                         cLoadLocal.SelectedIndex = cLoadLocal.Items.IndexOf(sel);
 
                 }
-                catch (IOException)
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                 {
 
                     MessageBox.Show("Could not write to sequence file.", "Error",
@@ -688,8 +692,8 @@ namespace MonkeyBuild
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
               
-                            // Both path fields switch before the write. If the write throws
-                            // IOException, they already point at the new file.
+                            // Both path fields switch before the write. If the write fails, they
+                            // already point at the new file.
                             CurrentSequencePath = sfd.FileName;
                             lSequence.Text = sfd.FileName;
 
@@ -704,7 +708,7 @@ namespace MonkeyBuild
 
                 }
             }
-            catch (IOException)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
 
                 MessageBox.Show("Could not write to sequence file.", "Error",

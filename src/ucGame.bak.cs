@@ -115,7 +115,7 @@ namespace MonkeyBuild
             // shows ErrorImage instead.
             try
             {
-                pbNew.Image = IconHandler.IconHandler.IconFromFile(GameExe, IconHandler.IconSize.Large, 0).ToBitmap();
+                using (Icon icon = IconHandler.IconHandler.IconFromFile(GameExe, IconHandler.IconSize.Large, 0)) pbNew.Image = icon.ToBitmap();
             }
             catch (Exception)
             {

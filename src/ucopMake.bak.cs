@@ -157,6 +157,7 @@ namespace MonkeyBuild
             // The help dialog receives the TextBox itself rather than a copy of its text.
             fHelpMake frmHelpMake = new fHelpMake(tArgs);
             frmHelpMake.ShowDialog();
+            frmHelpMake.Dispose();
         }
         
         

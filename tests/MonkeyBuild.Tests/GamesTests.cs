@@ -202,13 +202,19 @@ namespace MonkeyBuild.Tests
             fGames g = Keep(new fGames());
             g.Show();
 
+            Lock(Funcs.AppPath() + "old.game", true);
+            List<string> seen;
+            try { seen = Ui.Answering(() => Ui.Call(g, "btnEdit_Click"), DialogResult.OK); }
+            finally { Lock(Funcs.AppPath() + "old.game", false); }
+            Assert.Equal(new[] { "Error: Could not access game file " + Funcs.AppPath() + "old.game" }, seen);
+
             Ui.Get<TextBox>(g, "txtEditName").Text = "renamed";
             Ui.Call(g, "btnEdit_Click");
             Assert.False(File.Exists(Funcs.AppPath() + "old.game"));
             Assert.Equal("renamed", Ui.Get<ComboBox>(g, "cbSelectEdit").Text);
 
             Assert.Equal(0, Ui.Get<ListBox>(g, "listDelete").SelectedIndex);
-            List<string> seen = Ui.Answering(() => Ui.Call(g, "btnDelete_Click"), DialogResult.OK);
+            seen = Ui.Answering(() => Ui.Call(g, "btnDelete_Click"), DialogResult.OK);
             Assert.StartsWith("Confirm Removal: ", seen.Single());
             Assert.True(File.Exists(Funcs.AppPath() + "renamed.game"));
 

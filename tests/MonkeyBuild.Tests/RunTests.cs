@@ -123,6 +123,10 @@ namespace MonkeyBuild.Tests
             Ui.Call(log, "bgwTextFile_DoWork");
 
             Assert.Equal(Text(log).Replace("\n", "\r\n") + "\n", File.ReadAllText(saved));
+
+            Ui.Set(log, "tmpPth", Temp);
+            Assert.Equal(new[] { "Error: Could not write to text file." },
+                Ui.Answering(() => Ui.Call(log, "bgwTextFile_DoWork"), DialogResult.OK));
         }
 
         [Fact]

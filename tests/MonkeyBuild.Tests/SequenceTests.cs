@@ -113,6 +113,25 @@ namespace MonkeyBuild.Tests
         }
 
         [Fact]
+        public void ClosingWhenTheSaveFailsAsksAgainAndCanStayOpen()
+        {
+            string seq = Path.Combine(Temp, "locked.seq");
+            fMonkey m = StartOn(seq);
+            Funcs.AddOperation("Wait", Ui.Get<FlowLayoutPanel>(m, "flow"));
+            Queue<DialogResult> answers = new Queue<DialogResult>(new[] { DialogResult.Yes, DialogResult.OK, DialogResult.Cancel });
+
+            Lock(seq, true);
+            List<string> seen;
+            try { seen = Ui.Answering(() => m.Close(), f => answers.Dequeue()); }
+            finally { Lock(seq, false); }
+
+            string ask = "Save Changes?: Do you want to save changes to the current sequence?";
+            Assert.Equal(new[] { ask, "Error: Could not write to sequence file.", ask }, seen);
+            Assert.False(m.IsDisposed);
+            Assert.Equal("@gamea\n", File.ReadAllText(seq));
+        }
+
+        [Fact]
         public void NewSequenceEmptiesTheListAndSelectsTheChosenGame()
         {
             fMonkey m = StartOn(Path.Combine(Temp, "x.seq"));

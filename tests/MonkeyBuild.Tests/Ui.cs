@@ -168,6 +168,14 @@ namespace MonkeyBuild.Tests
             return m;
         }
 
+        /// <summary>
+        /// Makes a file unwritable even for root (chattr +i), or writable again.
+        /// </summary>
+        protected static void Lock(string path, bool locked)
+        {
+            System.Diagnostics.Process.Start("chattr", (locked ? "+i '" : "-i '") + path.Replace('\\', '/') + "'").WaitForExit();
+        }
+
         protected T Keep<T>(T form) where T : Form
         {
             forms.Add(form);
