@@ -102,8 +102,8 @@ namespace MonkeyBuild
             bExport.Name = "bExport";
             bExport.Size = new Size(22, 16);
             bExport.TabIndex = 1;
-            bExport.Paint += new PaintEventHandler(panel1_Paint);
-            bExport.Click += new EventHandler(panel1_Click);
+            bExport.Paint += new PaintEventHandler(bExport_Paint);
+            bExport.Click += new EventHandler(bExport_Click);
 
             AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
@@ -210,14 +210,14 @@ namespace MonkeyBuild
             LogTimer.Enabled = m.bWorking;
         }
 
-        private void panel1_Paint(object sender, PaintEventArgs e)
+        private void bExport_Paint(object sender, PaintEventArgs e)
         {
         }
 
         #region Background Logging
         // Logs the operation output to the desired text file.
 
-        private void panel1_Click(object sender, EventArgs e)
+        private void bExport_Click(object sender, EventArgs e)
         {
             // Only one save at a time, because tmpLog and tmpPth are shared with the worker.
             if (bgwTextFile.IsBusy) { MessageBox.Show("The previous save request has not yet completed. Please wait a couple of seconds and try again.", "MonkeyBuild"); return; }
@@ -255,7 +255,7 @@ namespace MonkeyBuild
             }
             catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException)
             {
-                MessageBox.Show("Could not write to text file.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Could not write to text file.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             // Cleared after every attempt, whether it succeeded or failed.

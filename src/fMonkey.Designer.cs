@@ -379,7 +379,7 @@ namespace MonkeyBuild
             this.btnRunSeq.Name = "btnRunSeq";
             this.btnRunSeq.Size = new System.Drawing.Size(97, 21);
             this.btnRunSeq.Text = "Run Sequence";
-            this.btnRunSeq.Click += new System.EventHandler(this.toolStripButton5_Click);
+            this.btnRunSeq.Click += new System.EventHandler(this.btnRunSeq_Click);
             // 
             // tsOps
             // 
@@ -555,7 +555,7 @@ namespace MonkeyBuild
         /// </summary>
         private System.Windows.Forms.ToolStripComboBox tscGame;
         /// <summary>
-        /// Its click handler is toolStripButton5_Click, which starts the run.
+        /// Its click handler is btnRunSeq_Click, which starts the run.
         /// </summary>
         private System.Windows.Forms.ToolStripButton btnRunSeq;
         private System.Windows.Forms.ToolStrip tsOps;

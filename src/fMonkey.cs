@@ -237,24 +237,23 @@ namespace MonkeyBuild
                 {
 
                     StreamReader sr = File.OpenText(file);
-                    string n = game;
-                    string e = sr.ReadLine();
-                    string f = sr.ReadLine();
-                    string l = sr.ReadLine();
+                    string folder = sr.ReadLine();
+                    string exe = sr.ReadLine();
+                    string log = sr.ReadLine();
 
                     try
                     {
                         // On any icon failure pbNew shows its ErrorImage. The run button checks
                         // for exactly that image and refuses to start.
-                        using (Icon icon = IconHandler.IconHandler.IconFromFile(f, IconHandler.IconSize.Large, 0)) pbNew.Image = icon.ToBitmap();
+                        using (Icon icon = IconHandler.IconHandler.IconFromFile(exe, IconHandler.IconSize.Large, 0)) pbNew.Image = icon.ToBitmap();
                     }
                     catch (Exception) { pbNew.Image = pbNew.ErrorImage; }
 
                         // Changing the selection can raise SelectedIndexChanged, which is wired to
                         // tscGame_Click and calls LoadGame again for the same name.
-                        tscGame.Text = n;
+                        tscGame.Text = game;
 
-                    GI = new GameInfo(n, e, f, l);
+                    GI = new GameInfo(game, folder, exe, log);
 
   
                     sr.Close();
@@ -511,7 +510,7 @@ namespace MonkeyBuild
 
             // Stops if the user cancelled the save prompt. The file loaded is "<selected
             // name>.seq" from the application folder.
-            bool b = SaveChanges(); if (b) return;
+            if (SaveChanges()) return;
 
             LoadSequence(Funcs.AppPath() + cLoadLocal.Text + ".seq");
 
@@ -870,7 +869,7 @@ namespace MonkeyBuild
 
         }
 
-        private void toolStripButton5_Click(object sender, EventArgs e)
+        private void btnRunSeq_Click(object sender, EventArgs e)
         {
 
             if (tscGame.Items.Count > 0)
@@ -933,7 +932,7 @@ namespace MonkeyBuild
         private void loadSequenceToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            bool b = SaveChanges(); if (b) return;
+            if (SaveChanges()) return;
 
             LoadSequenceAction();
 

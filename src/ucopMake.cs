@@ -81,7 +81,7 @@ namespace MonkeyBuild
             Controls.Add(label1);
             Name = "ucopMake";
             Size = new Size(285, 63);
-            Load += new EventHandler(ucopUCC_Load);
+            Load += new EventHandler(ucopMake_Load);
             Controls.SetChildIndex(label1, 0);
             Controls.SetChildIndex(tArgs, 0);
             Controls.SetChildIndex(label2, 0);
@@ -122,7 +122,7 @@ namespace MonkeyBuild
 
         #region Form Controls
 
-        private void ucopUCC_Load(object sender, EventArgs e)
+        private void ucopMake_Load(object sender, EventArgs e)
         {
 
         }

@@ -24,7 +24,7 @@ namespace MonkeyBuild.Tests
             File.WriteAllText(seq, "@gamea\n" + records);
             m = Start(seq);
 
-            Ui.Call(m, "toolStripButton5_Click");
+            Ui.Call(m, "btnRunSeq_Click");
             fLog log = Keep(Application.OpenForms.OfType<fLog>().Single());
             fMonkey monkey = m;
             Ui.Pump(() => Ui.Get<Label>(log, "lWait").Text.Contains("finished") && monkey.Enabled);
@@ -135,7 +135,7 @@ namespace MonkeyBuild.Tests
             AddGame("gamea", exe: false);
             fMonkey m = Start();
 
-            List<string> seen = Ui.Answering(() => Ui.Call(m, "toolStripButton5_Click"), DialogResult.OK);
+            List<string> seen = Ui.Answering(() => Ui.Call(m, "btnRunSeq_Click"), DialogResult.OK);
 
             Assert.Single(seen);
             Assert.StartsWith("Error: The current game is not completely set up.", seen[0]);
